@@ -186,6 +186,10 @@ namespace CalnoVan
                 gtvkey.SetValue("Days", tbxAnonDays.Text);
                 gtvkey.SetValue("DateFormat", cbxAnonDateFormat.Text);
             }
+            if (softwarekey != null)
+                softwarekey.Close();
+            gtvkey.Close();
+            autorunkey.Close();
             Close();        
         }
 
@@ -221,6 +225,7 @@ namespace CalnoVan
                 {
                     tbxLogPassword.Text = "**********";
                 }
+                key.Close();
             }
 
             if (autokey.GetValue("CalnoVan") != null)
@@ -228,6 +233,7 @@ namespace CalnoVan
                 cbxAnonStart.Checked = true;
                 cbxLogStart.Checked = true;
             }
+            autokey.Close();
 
             // The form opens in logged mode only when a username and the placeholder were both
             // filled, which switches panels through the CheckedChanged handler.
