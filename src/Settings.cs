@@ -130,7 +130,7 @@ namespace CalnoVan
             }
 
 
-            RegistryKey gtvkey, autorunkey;
+            RegistryKey calnovankey, autorunkey;
 
             RegistryKey softwarekey = Registry.CurrentUser.OpenSubKey("Software\\CalnoVan");
             autorunkey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
@@ -138,19 +138,19 @@ namespace CalnoVan
             // The key is created on first save and reopened writable otherwise, because the
             // read-only handle above cannot take SetValue.
             if (softwarekey == null)
-                gtvkey = Registry.CurrentUser.CreateSubKey("Software\\CalnoVan");
+                calnovankey = Registry.CurrentUser.CreateSubKey("Software\\CalnoVan");
             else
-                gtvkey = Registry.CurrentUser.OpenSubKey("Software\\CalnoVan", true);
+                calnovankey = Registry.CurrentUser.OpenSubKey("Software\\CalnoVan", true);
 
             if (rbtnLogged.Checked)
             {
-                gtvkey.SetValue("User", tbxLogUsername.Text);
+                calnovankey.SetValue("User", tbxLogUsername.Text);
 
                 // The load step fills the password box with this placeholder when a hash is
                 // already stored, so an unchanged placeholder means keep the existing hash rather
                 // than hashing the placeholder text.
                 if (tbxLogPassword.Text != "**********")
-                    gtvkey.SetValue("Pass", md5sum(tbxLogPassword.Text));
+                    calnovankey.SetValue("Pass", md5sum(tbxLogPassword.Text));
 
                 // The Run entry holds the executable path; unchecking removes it, and a missing
                 // value throws, which is ignored.
@@ -160,9 +160,9 @@ namespace CalnoVan
                     try { autorunkey.DeleteValue("CalnoVan"); }
                     catch { }
 
-                gtvkey.SetValue("Reminder", tbxLogReminder.Text);
-                gtvkey.SetValue("Days", tbxLogDays.Text);
-                gtvkey.SetValue("DateFormat", cbxLogDateFormat.Text);
+                calnovankey.SetValue("Reminder", tbxLogReminder.Text);
+                calnovankey.SetValue("Days", tbxLogDays.Text);
+                calnovankey.SetValue("DateFormat", cbxLogDateFormat.Text);
             }
 
             else
@@ -171,8 +171,8 @@ namespace CalnoVan
                 // deleting Pass.
                 try
                 {
-                    gtvkey.DeleteValue("User");
-                    gtvkey.DeleteValue("Pass");
+                    calnovankey.DeleteValue("User");
+                    calnovankey.DeleteValue("Pass");
                 }
                 catch { }
 
@@ -182,13 +182,13 @@ namespace CalnoVan
                     try { autorunkey.DeleteValue("CalnoVan"); }
                     catch { }
 
-                gtvkey.SetValue("Reminder", tbxAnonReminder.Text);
-                gtvkey.SetValue("Days", tbxAnonDays.Text);
-                gtvkey.SetValue("DateFormat", cbxAnonDateFormat.Text);
+                calnovankey.SetValue("Reminder", tbxAnonReminder.Text);
+                calnovankey.SetValue("Days", tbxAnonDays.Text);
+                calnovankey.SetValue("DateFormat", cbxAnonDateFormat.Text);
             }
             if (softwarekey != null)
                 softwarekey.Close();
-            gtvkey.Close();
+            calnovankey.Close();
             autorunkey.Close();
             Close();        
         }
